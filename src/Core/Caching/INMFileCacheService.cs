@@ -1,0 +1,9 @@
+namespace QuasaDex.Data.Core.Caching
+{
+    /// <summary>
+    /// Caches files.
+    /// </summary>
+    public interface INMFileCacheService
+    {
+    }
+}

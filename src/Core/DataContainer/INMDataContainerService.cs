@@ -1,0 +1,9 @@
+namespace QuasaDex.Data.Core.DataContainer
+{
+    /// <summary>
+    /// Holds the app's data.
+    /// </summary>
+    public interface INMDataContainerService
+    {
+    }
+}
