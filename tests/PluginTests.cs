@@ -23,7 +23,7 @@ namespace QuasaDex.Data.Tests
         [Fact]
         public void LoadRegistersEachServiceAsOneInstance()
         {
-            static void AssertOneInstance<TService>() => Assert.Same(Mvx.Resolve<TService>(), Mvx.Resolve<TService>());
+            static void AssertOneInstance<TService>() where TService : class => Assert.Same(Mvx.Resolve<TService>(), Mvx.Resolve<TService>());
             AssertOneInstance<INMDataContainerService>();
             AssertOneInstance<INMFileCacheService>();
             AssertOneInstance<INMFileSystemService>();
