@@ -48,7 +48,7 @@ namespace Android.Content
         public ISharedPreferencesEditor PutString(string key, string value) => Put(key, value);
         public ISharedPreferencesEditor PutBoolean(string key, bool value) => Put(key, value);
         public ISharedPreferencesEditor PutInt(string key, int value) => Put(key, value);
-        public ISharedPreferencesEditor PutStringSet(string key, ICollection<string> values) => Put(key, new HashSet<string>(values));
+        public ISharedPreferencesEditor PutStringSet(string key, ICollection<string> values) => Put(key, values == null ? null : new HashSet<string>(values));
         public ISharedPreferencesEditor Remove(string key) => Put(key, null);
 
         public bool Commit()

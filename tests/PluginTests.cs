@@ -60,8 +60,10 @@ namespace QuasaDex.Data.Tests
 
             preferences.PutString("name", null);
             preferences.Remove("level");
+            preferences.PutList("moves", null);
             Assert.Null(preferences.GetString("name"));
             Assert.Equal(7, preferences.GetInt("level", 7));
+            Assert.Null(preferences.GetList("moves", null));
             Assert.True(preferences.GetBool("missing", true));
             Assert.Equal(new[] { "none" }, preferences.GetList("missing", new[] { "none" }));
         }

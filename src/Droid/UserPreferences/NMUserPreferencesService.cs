@@ -75,7 +75,7 @@ namespace QuasaDex.Data.Droid.UserPreferences
         /// <returns>The list.</returns>
         /// <param name="key">Key.</param>
         /// <param name="defaultValue">Default value.</param>
-        public IList<string> GetList(string key, IList<string> defaultValue) => GetSharedPreferences().GetStringSet(key, defaultValue).ToList();
+        public IList<string> GetList(string key, IList<string> defaultValue) => GetSharedPreferences().GetStringSet(key, defaultValue)?.ToList();
 
         /// <summary>
         /// Puts the int.
