@@ -84,9 +84,9 @@ namespace QuasaDex.Data.Droid.UserPreferences
         /// <param name="value">Value.</param>
         public void PutInt(string key, int value)
         {
-            var preferencEditor = GetSharedPreferencesEditor();
-            preferencEditor.PutInt(key, value);
-            preferencEditor.Commit();
+            var preferenceEditor = GetSharedPreferencesEditor();
+            preferenceEditor.PutInt(key, value);
+            preferenceEditor.Commit();
         }
 
         /// <summary>
@@ -103,9 +103,9 @@ namespace QuasaDex.Data.Droid.UserPreferences
 		/// <param name="key">Key.</param>
 		public void Remove(string key)
 		{
-            var preferencEditor = GetSharedPreferencesEditor();
-            preferencEditor.Remove(key);
-            preferencEditor.Commit();
+            var preferenceEditor = GetSharedPreferencesEditor();
+            preferenceEditor.Remove(key);
+            preferenceEditor.Commit();
 		}
 
         /// <summary>
